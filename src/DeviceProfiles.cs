@@ -815,6 +815,12 @@ namespace DeviceProfiles
             Registry.SetValue("HKEY_CURRENT_USER\\ControlPanel\\BackLight", "BrightNess", Convert.ToInt32(dBrightness));
         }
 
+        private void menuItem2_Click(object sender, System.EventArgs e)
+        {
+            SaveProfile();
+            ApplyProfile();
+        }
+
         private void cboProfile_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             LoadProfile();
