@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace DeviceProfiles
 {
 	/// <summary>
-	///     gets at the device's wave-out volume through the device's own API
+	///     sets the device's wave-out volume through the device's own API
 	/// </summary>
 	public class GetSetVol
 	{
