@@ -800,19 +800,11 @@ namespace DeviceProfiles
             gsv = null;
 
             // Phone Volume stuff
-            decimal dPhoneVol;
-            
-            dPhoneVol = nudPhoneVol.Value;
-
             Registry.SetValue("HKEY_CURRENT_USER\\ControlPanel\\SoundCategories\\Ring", "Initvol", Convert.ToInt32("1"));
-            Registry.SetValue("HKEY_CURRENT_USER\\ControlPanel\\SoundCategories\\Ring", "Initvol", Convert.ToInt32(dPhoneVol));
+            Registry.SetValue("HKEY_CURRENT_USER\\ControlPanel\\SoundCategories\\Ring", "Initvol", Convert.ToInt32(nudPhoneVol.Value));
 
             // Brightness stuff
-            decimal dBrightness;
-
-            dBrightness = nudBrightness.Value;
-
-            Registry.SetValue("HKEY_CURRENT_USER\\ControlPanel\\BackLight", "BrightNess", Convert.ToInt32(dBrightness));
+            Registry.SetValue("HKEY_CURRENT_USER\\ControlPanel\\BackLight", "BrightNess", Convert.ToInt32(nudBrightness.Value));
         }
 
         private void menuItem2_Click(object sender, System.EventArgs e)
