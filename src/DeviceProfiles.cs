@@ -800,7 +800,7 @@ namespace DeviceProfiles
             gsv = null;
 
             // Phone Volume stuff
-            Registry.SetValue("HKEY_CURRENT_USER\\ControlPanel\\SoundCategories\\Ring", "Initvol", Convert.ToInt32("1"));
+            Registry.SetValue("HKEY_CURRENT_USER\\ControlPanel\\SoundCategories\\Ring", "Initvol", 1);
             Registry.SetValue("HKEY_CURRENT_USER\\ControlPanel\\SoundCategories\\Ring", "Initvol", Convert.ToInt32(nudPhoneVol.Value));
 
             // Brightness stuff
